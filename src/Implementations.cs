@@ -616,5 +616,298 @@ namespace LinqCrawler
 			}
 		}
 	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Categories")]
+	public class Category : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private decimal _ID;
+		
+		private EntitySet<Categories_Category> _Categories_Categories;
+		
+		private EntitySet<Categories_Category> _Categories_Categories1;
+		
+		private EntitySet<Categories_Token> _Categories_Tokens;
+		
+		public Category()
+		{
+			this._Categories_Categories = new EntitySet<Categories_Category>(new Action<Categories_Category>(this.attach_Categories_Categories), new Action<Categories_Category>(this.detach_Categories_Categories));
+			this._Categories_Categories1 = new EntitySet<Categories_Category>(new Action<Categories_Category>(this.attach_Categories_Categories1), new Action<Categories_Category>(this.detach_Categories_Categories1));
+			this._Categories_Tokens = new EntitySet<Categories_Token>(new Action<Categories_Token>(this.attach_Categories_Tokens), new Action<Categories_Token>(this.detach_Categories_Tokens));
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Decimal(18,0) NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public decimal ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Category_Categories_Category", Storage="_Categories_Categories", ThisKey="ID", OtherKey="ChildID")]
+		public EntitySet<Categories_Category> Categories_Categories
+		{
+			get
+			{
+				return this._Categories_Categories;
+			}
+			set
+			{
+				this._Categories_Categories.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Category_Categories_Category1", Storage="_Categories_Categories1", ThisKey="ID", OtherKey="ParentID")]
+		public EntitySet<Categories_Category> Categories_Categories1
+		{
+			get
+			{
+				return this._Categories_Categories1;
+			}
+			set
+			{
+				this._Categories_Categories1.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Category_Categories_Token", Storage="_Categories_Tokens", ThisKey="ID", OtherKey="CategoryID")]
+		public EntitySet<Categories_Token> Categories_Tokens
+		{
+			get
+			{
+				return this._Categories_Tokens;
+			}
+			set
+			{
+				this._Categories_Tokens.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_Categories_Categories(Categories_Category entity)
+		{
+			this.SendPropertyChanging();
+			entity.Category = this;
+		}
+		
+		private void detach_Categories_Categories(Categories_Category entity)
+		{
+			this.SendPropertyChanging();
+			entity.Category = null;
+		}
+		
+		private void attach_Categories_Categories1(Categories_Category entity)
+		{
+			this.SendPropertyChanging();
+			entity.Category1 = this;
+		}
+		
+		private void detach_Categories_Categories1(Categories_Category entity)
+		{
+			this.SendPropertyChanging();
+			entity.Category1 = null;
+		}
+		
+		private void attach_Categories_Tokens(Categories_Token entity)
+		{
+			this.SendPropertyChanging();
+			entity.Category = this;
+		}
+		
+		private void detach_Categories_Tokens(Categories_Token entity)
+		{
+			this.SendPropertyChanging();
+			entity.Category = null;
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Tokens")]
+	public class Token : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private decimal _ID;
+		
+		private EntitySet<Categories_Token> _Categories_Tokens;
+		
+		public Token()
+		{
+			this._Categories_Tokens = new EntitySet<Categories_Token>(new Action<Categories_Token>(this.attach_Categories_Tokens), new Action<Categories_Token>(this.detach_Categories_Tokens));
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Decimal(18,0) NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public decimal ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Token_Categories_Token", Storage="_Categories_Tokens", ThisKey="ID", OtherKey="TokenID")]
+		public EntitySet<Categories_Token> Categories_Tokens
+		{
+			get
+			{
+				return this._Categories_Tokens;
+			}
+			set
+			{
+				this._Categories_Tokens.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_Categories_Tokens(Categories_Token entity)
+		{
+			this.SendPropertyChanging();
+			entity.Token = this;
+		}
+		
+		private void detach_Categories_Tokens(Categories_Token entity)
+		{
+			this.SendPropertyChanging();
+			entity.Token = null;
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.TokenSources")]
+	public class TokenSource : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private decimal _ID;
+		
+		private EntitySet<Category_Tokens_TokenSource> _Category_Tokens_TokenSources;
+		
+		public TokenSource()
+		{
+			this._Category_Tokens_TokenSources = new EntitySet<Category_Tokens_TokenSource>(new Action<Category_Tokens_TokenSource>(this.attach_Category_Tokens_TokenSources), new Action<Category_Tokens_TokenSource>(this.detach_Category_Tokens_TokenSources));
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Decimal(18,0) NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public decimal ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TokenSource_Category_Tokens_TokenSource", Storage="_Category_Tokens_TokenSources", ThisKey="ID", OtherKey="TokenSourceID")]
+		public EntitySet<Category_Tokens_TokenSource> Category_Tokens_TokenSources
+		{
+			get
+			{
+				return this._Category_Tokens_TokenSources;
+			}
+			set
+			{
+				this._Category_Tokens_TokenSources.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_Category_Tokens_TokenSources(Category_Tokens_TokenSource entity)
+		{
+			this.SendPropertyChanging();
+			entity.TokenSource = this;
+		}
+		
+		private void detach_Category_Tokens_TokenSources(Category_Tokens_TokenSource entity)
+		{
+			this.SendPropertyChanging();
+			entity.TokenSource = null;
+		}
+	}
 }
 #pragma warning restore 1591
